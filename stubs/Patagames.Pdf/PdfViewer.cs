@@ -164,10 +164,12 @@ namespace Patagames.Pdf.Net.Controls.WinForms
                 SizeF current = document.PageSizes[currentIndex];
                 float fitWidth = ((Width - SystemInformation.VerticalScrollBarWidth) / fitColumns - PageMargin.Horizontal) / current.Width;
                 float fitHeight = (Height - SystemInformation.HorizontalScrollBarHeight - PageMargin.Vertical) / current.Height;
-                if (sizeMode != SizeModes.Zoom)
+                float fit = sizeMode == SizeModes.FitToWidth ? fitWidth
+                            : sizeMode == SizeModes.FitToHeight ? fitHeight : Math.Min(fitWidth, fitHeight);
+                // Before the control is laid out there is no room to fit into; the zoom stays as it is.
+                if (sizeMode != SizeModes.Zoom && fit > 0)
                 {
-                    zoom = Math.Max(0.01f, sizeMode == SizeModes.FitToWidth ? fitWidth
-                                           : sizeMode == SizeModes.FitToHeight ? fitHeight : Math.Min(fitWidth, fitHeight));
+                    zoom = fit;
                 }
                 int x = 0, y = 0, rowHeight = 0;
                 for (int i = first; i < first + count; i++)
