@@ -12,11 +12,6 @@ namespace Patagames.Pdf.Net.Controls.WinForms.ToolBars
     {
         private PdfViewer viewer;
 
-        protected PdfToolStrip()
-        {
-            CanOverflow = false;
-        }
-
         public PdfViewer PdfViewer
         {
             get { return viewer; }
