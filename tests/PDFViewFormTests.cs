@@ -27,8 +27,8 @@ namespace AutoSignerPDFBetrachter.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Runs Program.Main on the arguments, calling onShown once the window is idle.</summary>
-        private static int RunProgram(string[] args, Action<Form> onShown)
+        /// <summary>Calls onShown with the window that the next modal loop shows, once it is idle.</summary>
+        private static void WhenShown(Action<Form> onShown)
         {
             EventHandler idle = null;
             idle = (sender, e) =>
@@ -41,8 +41,6 @@ namespace AutoSignerPDFBetrachter.Tests
                 }
             };
             Application.Idle += idle;
-            MethodInfo main = typeof(PDFViewForm).Assembly.EntryPoint;
-            return (int)main.Invoke(null, new object[] { args });
         }
 
         [Fact]
@@ -94,18 +92,11 @@ namespace AutoSignerPDFBetrachter.Tests
             string notPdf = Path.Combine(Path.GetTempPath(), "not-a-pdf.pdf");
             File.WriteAllText(notPdf, "plain text");
             string boxText = null;
-            EventHandler idle = null;
-            idle = (sender, e) =>
+            WhenShown(box =>
             {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                if (box != null)
-                {
-                    Application.Idle -= idle;
-                    boxText = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text;
-                    box.Close();
-                }
-            };
-            Application.Idle += idle;
+                boxText = box.Text;
+                box.Close();
+            });
             using (var form = new PDFViewForm(Arguments(notPdf)))
             {
                 Assert.Equal("The file could not be opened", Find<Label>(form, "IDC_LBL_FILENAME9").Text);
@@ -119,7 +110,9 @@ namespace AutoSignerPDFBetrachter.Tests
         [InlineData("IDC_BTTN_NO28", 1)]
         public void TheAnswerIsTheExitCode(string button, int exitCode)
         {
-            Assert.Equal(exitCode, RunProgram(Arguments(pdf), form => Find<Button>(form, button).PerformClick()));
+            WhenShown(form => Find<Button>(form, button).PerformClick());
+            MethodInfo main = typeof(PDFViewForm).Assembly.EntryPoint;
+            Assert.Equal(exitCode, (int)main.Invoke(null, new object[] { Arguments(pdf) }));
         }
 
         [Fact]
