@@ -209,6 +209,9 @@ namespace Patagames.Pdf.Net.Controls.WinForms
             FollowScroll();
         }
 
+        /// <summary>The part of the scrolled area in sight.</summary>
+        private Rectangle VisibleArea => new Rectangle(new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y), ClientSize);
+
         /// <summary>In the scrolling view modes the first page in sight becomes the current one.</summary>
         private void FollowScroll()
         {
@@ -216,8 +219,7 @@ namespace Patagames.Pdf.Net.Controls.WinForms
             {
                 return;
             }
-            var view = new Rectangle(new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y), ClientSize);
-            int index = Array.FindIndex(pageRects, page => page.IntersectsWith(view));
+            int index = Array.FindIndex(pageRects, page => page.IntersectsWith(VisibleArea));
             if (index >= 0 && index != currentIndex)
             {
                 currentIndex = index;
@@ -232,11 +234,10 @@ namespace Patagames.Pdf.Net.Controls.WinForms
             Graphics g = e.Graphics;
             // Pages narrower than the view are centred.
             g.TranslateTransform(AutoScrollPosition.X + Math.Max(0, (ClientSize.Width - AutoScrollMinSize.Width) / 2), AutoScrollPosition.Y);
-            var view = new Rectangle(new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y), ClientSize);
             for (int i = 0; i < pageRects.Length; i++)
             {
                 Rectangle page = pageRects[i];
-                if (page.IsEmpty || !page.IntersectsWith(view))
+                if (page.IsEmpty || !page.IntersectsWith(VisibleArea))
                 {
                     continue;
                 }
