@@ -186,7 +186,12 @@ namespace AutoSignerPDFBetrachter
                                                //set the language
                                                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(o.Language);
                                                //clear the controls
+                                               Control[] oldControls = this.Controls.Cast<Control>().ToArray();
                                                this.Controls.Clear();
+                                               Array.ForEach(oldControls, control => control.Dispose());
+                                               //InitializeComponent wires the form's handlers again
+                                               this.FormClosed -= PDFViewForm_FormClosed;
+                                               this.Load -= PDFViewForm_Load;
                                                //reinit the forms
                                                initForms();
                                            }
