@@ -55,10 +55,9 @@ namespace AutoSignerPDFBetrachter
         }
 
         /// <summary>
-        /// Turns each parse error into a readable line and writes them all into one log entry;
-        /// nothing is thrown, despite the name.
+        /// Turns each parse error into a readable line and writes them all into one log entry.
         /// </summary>
-        private static void ThrowOnParseError<T>(ParserResult<T> result, IEnumerable<Error> errors)
+        private static void LogParseErrors<T>(ParserResult<T> result, IEnumerable<Error> errors)
         {
             var sentenceBuilder = CommandLine.Text.SentenceBuilder.Create();
             var humanReadableErrors = CommandLine.Text.HelpText.RenderParsingErrorsTextAsLines(result, sentenceBuilder.FormatError,
@@ -177,7 +176,7 @@ namespace AutoSignerPDFBetrachter
                     var result = Parser.Default.ParseArguments<Options>(args);
                     // Parse errors are only logged; WithParsed runs nothing on a failed parse, so
                     // the form keeps its empty state.
-                    result.WithNotParsed(errs => ThrowOnParseError(result, errs));
+                    result.WithNotParsed(errs => LogParseErrors(result, errs));
                     result.WithParsed(o =>
                                        {
                                            //change the language if parameter is set
