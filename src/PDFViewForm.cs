@@ -45,7 +45,7 @@ namespace AutoSignerPDFBetrachter
         /// The member order matches the toolbar item order 0..4, because the integer value is
         /// stored as SelectedView and later used as an item index.
         /// </summary>
-        private enum ReturnItemState
+        private enum ViewModeItem
         {
             OnePage,
             PageVert,
@@ -263,39 +263,39 @@ namespace AutoSignerPDFBetrachter
         /// </summary>
         private void IDC_PDF_TLSTRPVWMDS22_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            ReturnItemState i = ReturnItemState.OnePage;
-            int j = 0;
+            ViewModeItem selectedView = ViewModeItem.OnePage;
+            int index = 0;
             foreach (var item in this.IDC_PDF_TLSTRPVWMDS22.Items)
             {
                 if (e.ClickedItem == item)
                 {
-                    switch (j)
+                    switch (index)
                     {
                         case 0:
-                            i = ReturnItemState.OnePage;
+                            selectedView = ViewModeItem.OnePage;
                             break;
 
                         case 1:
-                            i = ReturnItemState.PageVert;
+                            selectedView = ViewModeItem.PageVert;
                             break;
 
                         case 2:
-                            i = ReturnItemState.PageHor;
+                            selectedView = ViewModeItem.PageHor;
                             break;
 
                         case 3:
-                            i = ReturnItemState.PageSbS;
+                            selectedView = ViewModeItem.PageSbS;
                             break;
 
                         case 4:
-                            i = ReturnItemState.TwoPage;
+                            selectedView = ViewModeItem.TwoPage;
                             break;
                     }
                     break;
                 }
-                j++;
+                index++;
             }
-            Properties.Settings.Default.SelectedView = (int)i;
+            Properties.Settings.Default.SelectedView = (int)selectedView;
             Properties.Settings.Default.Save();
         }
 
